@@ -5,13 +5,13 @@ public static class Program {
     public static void Load(string level) {
         GameObject.scene.Clear();
         Application.loadedLevelName = level;
-        if (level == "Select") new GameObject("Camera").AddComponent<Camera>();
         for (int n = 1; n <= 4; n++) {
             var collider = new GameObject("Player" + n).AddComponent<Collider>();
             collider.rect = new Rect(100 * n, 100, 80, 200);
             collider.distance = 10;
         }
         if (level == "Select") {
+            new GameObject("Camera").AddComponent<Camera>();
             new GameObject("Select").AddComponent<CharacterSelect>();
             new GameObject("Menu").AddComponent<LevelLoadButton>();
             var button = new GameObject("Button").AddComponent<JavaButton>();
