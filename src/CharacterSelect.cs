@@ -14,10 +14,9 @@ public class CharacterSelect : MonoBehaviour {
         if (Input.GetKeyDown(KeyCode.Escape)) Application.Quit();
         if (Input.GetMouseButtonUp(0)) {
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            RaycastHit hit = new RaycastHit();
             // The collider names must match these strings exactly. Clicks on anything farther than
             // 1000 units from the camera are ignored.
-            if (Physics.Raycast(ray, out hit, 1000)) {
+            if (Physics.Raycast(ray, out RaycastHit hit, 1000)) {
                 if (hit.collider.name == "Player1") SelectedCharacter1();
                 if (hit.collider.name == "Player2") SelectedCharacter2();
                 if (hit.collider.name == "Player3") SelectedCharacter3();
